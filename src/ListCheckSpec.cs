@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Threading;
@@ -8,6 +9,72 @@ namespace ITAD
 {
     public partial class ListCheckSpec : Form
     {
+        string strUserNum, strUserName, strCmptCat, strProduct, gStrStockedDate, strPaletteLabel;
+
+        public ListCheckSpec()
+        {
+            InitializeComponent();
+            InitWeightCertList();
+            loadWeightCertList();
+        }
+
+        // 그룹박스 안에서 선택된 라디오버튼의 Text (선택 없으면 빈 문자열)
+        private string GetRadioText(GroupBox gbx)
+        {
+            foreach (Control ctl in gbx.Controls)
+            {
+                RadioButton rBtn = ctl as RadioButton;
+                if (rBtn != null && rBtn.Checked)
+                    return rBtn.Text;
+            }
+            return string.Empty;
+        }
+
+        private void InitWeightCertList()
+        {
+            dGvWeightCert.DataSource = null;
+            dGvDiskCert.DataSource = null;
+        }
+
+        // 계근증 목록 (날짜, 입고처)
+        private void loadWeightCertList()
+        {
+            string strSql = "SELECT date, customer FROM pdf";
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(new SqlCommand(strSql, Login.Conn)).Fill(dt);
+            dGvWeightCert.DataSource = dt;
+        }
+
+        // 계근증(입고처, 날짜)에 딸린 디스크 삭제 인증서 목록 (등록일시, 입고처)
+        private void loadDiskCertList(string customer, string date)
+        {
+            string strSql = "SELECT cdate, customer FROM diskpdf WHERE customer = @customer AND date = @date";
+            SqlCommand command = new SqlCommand(strSql, Login.Conn);
+            command.Parameters.AddWithValue("@customer", customer);
+            command.Parameters.AddWithValue("@date", date);
+            DataTable dt = new DataTable();
+            new SqlDataAdapter(command).Fill(dt);
+            dGvDiskCert.DataSource = dt;
+        }
+
+        // 처리 방법 선택 해제, bInit(작업자 초기화)이면 알림도 지운다
+        private void initWorkOrder(bool bInit)
+        {
+            foreach (Control ctl in gBxCase.Controls)
+            {
+                RadioButton rBtn = ctl as RadioButton;
+                if (rBtn != null)
+                    rBtn.Checked = false;
+            }
+            if (bInit)
+                lblAlim2.Text = string.Empty;
+        }
+
+        private void btnSaveCase_Click(object sender, EventArgs e)
+        {
+            saveCase(gBxCase, txtCaseModel, "CASE", string.Empty, txtCaseSize.Text, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
         #region 계근증 DB 저장 등
 
         // 1) 계근증 Upload (PDF -> DB)
