@@ -28,14 +28,8 @@ namespace ITAD
             this.btnSaveCase = new Button();
             this.btnInitWorkorder = new Button();
             this.lblAlim2 = new Label();
-            this.gBxCert.Controls.Add(this.txtCustCert);
-            this.gBxCert.Controls.Add(this.btnRegWeigh);
-            this.gBxCert.Controls.Add(this.btnUpdWeigh);
-            this.gBxCert.Controls.Add(this.btnDelWCert);
-            this.gBxCert.Controls.Add(this.dGvWeightCert);
-            this.gBxCert.Controls.Add(this.btnRegDisk);
-            this.gBxCert.Controls.Add(this.btnUpdDIskCert);
-            this.gBxCert.Controls.Add(this.dGvDiskCert);
+            this.gBxCert.Controls.AddRange(new Control[] { this.txtCustCert, this.btnRegWeigh, this.btnUpdWeigh, this.btnDelWCert, this.dGvWeightCert,
+                this.btnRegDisk, this.btnUpdDIskCert, this.dGvDiskCert });
             this.gBxCert.Location = new Point(12, 12);
             this.gBxCert.Name = "gBxCert";
             this.gBxCert.Size = new Size(600, 400);
@@ -64,6 +58,7 @@ namespace ITAD
             this.dGvWeightCert.ReadOnly = true;
             this.dGvWeightCert.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dGvWeightCert.Size = new Size(570, 150);
+            this.dGvWeightCert.CellClick += new DataGridViewCellEventHandler(this.dGvWeightCert_CellClick);
             this.btnRegDisk.Location = new Point(15, 213);
             this.btnRegDisk.Name = "btnRegDisk";
             this.btnRegDisk.Size = new Size(150, 25);
@@ -80,11 +75,7 @@ namespace ITAD
             this.dGvDiskCert.ReadOnly = true;
             this.dGvDiskCert.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dGvDiskCert.Size = new Size(570, 140);
-            this.gBxCase.Controls.Add(this.rBtnCaseShred);
-            this.gBxCase.Controls.Add(this.rBtnCaseRecycle);
-            this.gBxCase.Controls.Add(this.txtCaseModel);
-            this.gBxCase.Controls.Add(this.txtCaseSize);
-            this.gBxCase.Controls.Add(this.btnSaveCase);
+            this.gBxCase.Controls.AddRange(new Control[] { this.rBtnCaseShred, this.rBtnCaseRecycle, this.txtCaseModel, this.txtCaseSize, this.btnSaveCase });
             this.gBxCase.Location = new Point(620, 12);
             this.gBxCase.Name = "gBxCase";
             this.gBxCase.Size = new Size(220, 150);
@@ -117,10 +108,7 @@ namespace ITAD
             this.lblAlim2.Name = "lblAlim2";
             this.lblAlim2.Size = new Size(220, 40);
             this.ClientSize = new Size(852, 424);
-            this.Controls.Add(this.gBxCert);
-            this.Controls.Add(this.gBxCase);
-            this.Controls.Add(this.btnInitWorkorder);
-            this.Controls.Add(this.lblAlim2);
+            this.Controls.AddRange(new Control[] { this.gBxCert, this.gBxCase, this.btnInitWorkorder, this.lblAlim2 });
             this.Name = "ListCheckSpec";
             this.Text = "계근증 / 디스크 삭제 인증서 관리";
         }

@@ -85,7 +85,7 @@ namespace ITAD
             rightNow = rightNow.AddDays(0);
             // Second-resolution timestamp text, for example 2024-03-05 14:07:09.
             string cdate = rightNow.ToString("yyyy-MM-dd HH:mm:ss");
-            string wdate = string.Empty;
+            string wdate = cdate; // 계근증 날짜 = 업로드 시각
             string hd_num = GetRadioText(gBxCert);
             string strTableName = "pdf"; // 계근증 pdf 저장테이블 "pdf"
 
@@ -194,6 +194,53 @@ namespace ITAD
         // 3) 계근증 Delete
         private void btnDelWCert_Click(object sender, EventArgs e)
         {
+            string customer = string.Empty;
+            string cdate = string.Empty;
+
+            int index = -1;
+
+            System.Windows.Forms.DataGridViewSelectedRowCollection dr
+                = dGvWeightCert.SelectedRows;
+
+            foreach (System.Windows.Forms.DataGridViewRow row in dr)
+            {
+                index = row.Index;
+            }
+
+            // //////////////////////
+            // 계근증 선택 안됨 체크
+            if (index == -1)
+            {
+                MessageBox.Show("계근증을 선택해주세요");
+                return;
+            }
+
+            cdate = this.dGvWeightCert.Rows[index].Cells[0].FormattedValue.ToString();
+            customer = this.dGvWeightCert.Rows[index].Cells[1].FormattedValue.ToString();
+
+            string strSql = "DELETE FROM [PDF] WHERE customer = @customer AND date = @date ;";
+
+            SqlCommand command = new SqlCommand(strSql, Login.Conn);
+            command.Parameters.AddWithValue("@customer", customer);
+            command.Parameters.AddWithValue("@date", cdate);
+
+            command.ExecuteNonQuery();
+
+            MessageBox.Show("계근증이 삭제되었습니다.!!!");
+
+            InitWeightCertList();
+            loadWeightCertList();
+            loadDiskCertList(customer, cdate);
+        }
+
+        // 계근증 클릭 -> 그 계근증(입고처, 날짜)의 디스크 삭제 인증서 목록
+        private void dGvWeightCert_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+
+            loadDiskCertList(this.dGvWeightCert.Rows[e.RowIndex].Cells[1].FormattedValue.ToString(),
+                this.dGvWeightCert.Rows[e.RowIndex].Cells[0].FormattedValue.ToString());
         }
 
         // 4) 디스크 삭제 처리 인증서 Upload (PDF -> DB)

@@ -1,8 +1,5 @@
-"""Stand-in for SQL Server, for running and testing ITAD on machines without one; not part of the program.
-
-Speaks the part of TDS 7.4 that Mono's System.Data.SqlClient uses (prelogin, login, SQL batch and
-sp_executesql RPC) and hands each statement on to SQLite, its values as SQLite parameters.
-Usage: python3 stubs/sqlserver.py PORT SQLITE_FILE   (a new file gets db/schema.sql first)
+"""Stand-in for SQL Server, not part of the program: speaks the part of TDS 7.4 that Mono's SqlClient
+uses and hands each statement on to SQLite. Usage: sqlserver.py PORT SQLITE_FILE (a new one gets db/schema.sql)
 """
 import os
 import socketserver
@@ -23,8 +20,8 @@ def done(token, status, count):
     return struct.pack('<BHHQ', token, status, 0, count)
 
 
-def envchange(body):
-    return struct.pack('<BH', 0xE3, len(body)) + body
+def token(kind, body):
+    return struct.pack('<BH', kind, len(body)) + body
 
 
 def prelogin():
@@ -38,8 +35,8 @@ def prelogin():
 
 def login():
     ack = b'\x01\x74\x00\x00\x04' + b_varchar('SQL Server') + bytes([16, 0, 0, 0])
-    return (struct.pack('<BH', 0xAD, len(ack)) + ack + envchange(b'\x07\x05' + COLLATION + b'\x00')
-            + envchange(b'\x04' + b_varchar(str(PACKET)) + b_varchar(str(PACKET))) + done(0xFD, 0, 0))
+    return (token(0xAD, ack) + token(0xE3, b'\x07\x05' + COLLATION + b'\x00')
+            + token(0xE3, b'\x04' + b_varchar(str(PACKET)) * 2) + done(0xFD, 0, 0))
 
 
 def read_rpc(data):
@@ -51,20 +48,15 @@ def read_rpc(data):
         i += 2 + 2 * data[i]  # name, status
         kind, size = struct.unpack_from('<BH', data, i)
         i += 3 + (5 if kind == 0xE7 else 0)
-        if size == 0xFFFF:  # PLP: total length, then chunks ending with a 0 length
-            value, total = b'', struct.unpack_from('<Q', data, i)[0]
-            i += 8
-            while total != 0xFFFFFFFFFFFFFFFF:
+        if size == 0xFFFF:  # PLP: 8-byte total length, then chunks ending with a 0 length
+            value, length, i = b'', -1, i + 8
+            while length:
                 length = struct.unpack_from('<I', data, i)[0]
                 value, i = value + data[i + 4:i + 4 + length], i + 4 + length
-                if length == 0:
-                    break
-            value = None if total == 0xFFFFFFFFFFFFFFFF else value
         else:
             length = struct.unpack_from('<H', data, i)[0]
-            value = None if length == 0xFFFF else data[i + 2:i + 2 + length]
-            i += 2 + (0 if value is None else length)
-        values.append((name, value.decode('utf-16-le') if kind == 0xE7 and value is not None else value))
+            value, i = data[i + 2:i + 2 + length], i + 2 + length
+        values.append((name, value.decode('utf-16-le') if kind == 0xE7 else value))
     return values[0][1], {name[1:]: value for name, value in values if name}
 
 
