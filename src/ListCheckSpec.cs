@@ -45,10 +45,10 @@ namespace ITAD
             dGvWeightCert.DataSource = dt;
         }
 
-        // 계근증(입고처, 날짜)에 딸린 디스크 삭제 인증서 목록 (등록일시, 입고처)
+        // 계근증(입고처, 날짜)에 딸린 디스크 삭제 인증서 목록 (등록일시, 입고처, 날짜)
         private void loadDiskCertList(string customer, string date)
         {
-            string strSql = "SELECT cdate, customer FROM diskpdf WHERE customer = @customer AND date = @date";
+            string strSql = "SELECT cdate, customer, date FROM diskpdf WHERE customer = @customer AND date = @date";
             SqlCommand command = new SqlCommand(strSql, Login.Conn);
             command.Parameters.AddWithValue("@customer", customer);
             command.Parameters.AddWithValue("@date", date);
@@ -337,6 +337,7 @@ namespace ITAD
             // Here cell 0 is cdate, the upload timestamp, not the weigh slip date.
             cdate = this.dGvDiskCert.Rows[index].Cells[0].FormattedValue.ToString();
             customer = this.dGvDiskCert.Rows[index].Cells[1].FormattedValue.ToString();
+            string wdate = this.dGvDiskCert.Rows[index].Cells[2].FormattedValue.ToString();
 
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
@@ -365,9 +366,7 @@ namespace ITAD
 
                 InitWeightCertList();
                 loadWeightCertList();
-                // The disk list is filtered with cdate here, whereas the upload handler passes the
-                // weigh slip date.
-                loadDiskCertList(customer, cdate);
+                loadDiskCertList(customer, wdate);
             }
         }
 
