@@ -14,7 +14,6 @@ namespace ITAD
         public ListCheckSpec()
         {
             InitializeComponent();
-            InitWeightCertList();
             loadWeightCertList();
         }
 
