@@ -81,7 +81,6 @@ namespace ITAD
         {
             string customer = txtCustCert.Text;
             DateTime rightNow = DateTime.Now;
-            rightNow = rightNow.AddDays(0);
             // Second-resolution timestamp text, for example 2024-03-05 14:07:09.
             string cdate = rightNow.ToString("yyyy-MM-dd HH:mm:ss");
             string wdate = cdate; // 계근증 날짜 = 업로드 시각
@@ -247,7 +246,6 @@ namespace ITAD
         {
             string customer = txtCustCert.Text;
             DateTime rightNow = DateTime.Now;
-            rightNow = rightNow.AddDays(0);
             string cdate = rightNow.ToString("yyyy-MM-dd HH:mm:ss");
             string wdate = string.Empty;
             string hd_num = GetRadioText(gBxCert);
