@@ -84,7 +84,6 @@ namespace ITAD
             // Second-resolution timestamp text, for example 2024-03-05 14:07:09.
             string cdate = rightNow.ToString("yyyy-MM-dd HH:mm:ss");
             string wdate = cdate; // 계근증 날짜 = 업로드 시각
-            string hd_num = GetRadioText(gBxCert);
             string strTableName = "pdf"; // 계근증 pdf 저장테이블 "pdf"
 
             if (string.IsNullOrWhiteSpace(customer))
@@ -97,7 +96,6 @@ namespace ITAD
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // PDF 파일 읽기
-                string fileName = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
                 string strSql = string.Empty;
 
                 // The table name is joined into the SQL text from the local constant above, while
@@ -161,7 +159,6 @@ namespace ITAD
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // PDF 파일 읽기
-                string fileName = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
                 string strSql = string.Empty;
 
                 // Every row with this customer and date gets the new PDF. If none match, nothing
@@ -248,7 +245,6 @@ namespace ITAD
             DateTime rightNow = DateTime.Now;
             string cdate = rightNow.ToString("yyyy-MM-dd HH:mm:ss");
             string wdate = string.Empty;
-            string hd_num = GetRadioText(gBxCert);
             string strTableName = "diskpdf"; // 삭제인증 pdf 저장테이블 "diskpdf"
 
             // A disk-erasure certificate is attached to the weigh slip selected in the weigh grid,
@@ -280,7 +276,6 @@ namespace ITAD
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // PDF 파일 읽기
-                string fileName = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
                 string strSql = string.Empty;
 
                 // Unlike the weigh slip insert, this also stores cdate.
@@ -340,7 +335,6 @@ namespace ITAD
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 // PDF 파일 읽기
-                string fileName = Path.GetFileNameWithoutExtension(openFileDialog1.FileName);
                 string strSql = string.Empty;
 
                 // Matching is on customer and cdate. Two uploads for one customer in the same
