@@ -366,8 +366,8 @@ namespace ITAD
 
         /// <summary>
         /// Records one disposed case into spec and, when that insert adds a row, stamps the chosen
-        /// processing method on every MODEL row with the same name. Serial and Whichever RAM label
-        /// only shape the prompt; Serial is not stored.
+        /// processing method on every MODEL row with the same name. whichRam only labels
+        /// the prompt; Serial is not used.
         /// </summary>
         private void saveCase(GroupBox gbx, TextBox tBx, string whichRam, string Serial, string Size, string Date)
         {
